@@ -153,6 +153,12 @@ namespace VGMA_v._0._2
             this.SaveFileAs();
         }
 
+        //Exit
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
         //Autosave
         private void timerAutosave_Tick(object sender, EventArgs e)
         {

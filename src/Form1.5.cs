@@ -210,6 +210,7 @@ namespace VGMA_v._0._2 {
                     SourceDataChanged();
                     break;
                 case "Remove Vector":
+                    Vector.RemoveAt(nearestVector);
                     SourceDataChanged();
                     break;
             }

@@ -747,7 +747,11 @@ namespace VGMA_v._0._2
 
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    if (SaveFile(saveFileDialog1.FileName)) return true;
+                    if (SaveFile(saveFileDialog1.FileName))
+                    {
+                        currentFileName = saveFileDialog1.FileName;
+                        return true;
+                    }
                     else return false;
                 }
                 else return false;
