@@ -26,6 +26,11 @@ static class Ui
     public static readonly List<string> Messages = new List<string>();
     static string unexpected;
 
+    static Ui()
+    {
+        AppDomain.CurrentDomain.DomainUnload += (s, e) => { if (Directory.Exists(Dir)) Directory.Delete(Dir, true); };
+    }
+
     /// <summary>Runs body against a new, shown main window with autosave stopped.</summary>
     public static void Run(Action<Form1> body)
     {
