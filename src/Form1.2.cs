@@ -331,11 +331,11 @@ namespace VGMA_v._0._2
                                 Refresh_lbSample();
                                 FindInapplicableVectors();
                                 RefreshImage1();
-                                toolStripStatusLabel1.Text = DateTime.Now.ToString() + ": VGMA v.0.2.1 file loaded successfully";
+                                toolStripStatusLabel1.Text = DateTime.Now.ToString() + ": VGMA v.0.2.2 file loaded successfully";
                             }
                             catch (Exception)
                             {
-                                MessageBox.Show("Error reading VGMA v.0.2.1 file!");
+                                MessageBox.Show("Error reading VGMA v.0.2.2 file!");
                             }
                             break;
                         default:

@@ -25,6 +25,7 @@ public class FileTests
         {
             Data.Open(form, lines);
             Assert.Equal(new[] { "a", "b" }, form.Sample.Select(s => s.name));
+            Assert.EndsWith(version.Replace("#VGMA_", "VGMA ") + " file loaded successfully", Ui.Get<ToolStripStatusLabel>(form, "toolStripStatusLabel1").Text);
             Assert.Equal(30.5, form.Sample[0].Xdig[1]);
             Assert.Equal(new[] { false, true, false }, form.Sample[0].missing);
             Assert.Equal(new[] { false, false, true }, form.Sample[0].inapplicable);
