@@ -60,6 +60,7 @@ namespace VGMA_v._0._2
                 }
                 Sample[i].centerX = m1 / Convert.ToDouble(n);
                 Sample[i].centerY = m2 / Convert.ToDouble(n);
+                Sample[i].resize = 1;
                 Sample[i].Xshape.Clear();
                 Sample[i].Yshape.Clear();
                 // All landmarks, including missing and inapplicable ones, are shifted so that

@@ -79,7 +79,7 @@ namespace VGMA_v._0._2 {
                                 int low = Math.Min(nearestLM, nearestLM2);
                                 int high = Math.Max(nearestLM, nearestLM2);
                                 for (int i = 0; i < Vector.Count; i++) {
-                                    if (Vector[i].lm1 == low && Vector[i].lm2 == high)
+                                    if (Math.Min(Vector[i].lm1, Vector[i].lm2) == low && Math.Max(Vector[i].lm1, Vector[i].lm2) == high)
                                         createVector = true;
                                 }
                                 if (!createVector) {

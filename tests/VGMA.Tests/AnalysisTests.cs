@@ -72,6 +72,9 @@ public class AnalysisTests
             Assert.Equal("3", Ui.Get<TextBox>(form, "tbNCharAppl").Text);
             Assert.Equal("3", Ui.Get<TextBox>(form, "tbNCharPVec").Text);
             Assert.Equal("2", Ui.Get<TextBox>(form, "tbPlotAllCols").Text);
+            // A second analysis gives the same scale: beta was photographed 1.5 times larger.
+            Ui.Click(form, "bAnalyze");
+            Assert.Equal(1.5, form.Sample[0].resize / form.Sample[1].resize, 9);
         });
     }
 

@@ -105,21 +105,23 @@ public class DigitizerTests
             Ui.Landmarks(form, 20, 20, 100, 40, 150, 120);
             Ui.MakeVector(form, 0, 1);
             Ui.MakeVector(form, 0, 1);
+            Ui.MakeVector(form, 1, 0);
+            Ui.MakeVector(form, 2, 1);
             Ui.MakeVector(form, 1, 2);
-            Assert.Equal(new[] { "1 - 2", "2 - 3" }, form.Vector.Select(v => v.name));
-            Assert.Equal(new[] { "1 - 2", "2 - 3" }, Ui.Get<ListBox>(form, "lbVectors").Items.Cast<string>());
+            Assert.Equal(new[] { "1 - 2", "3 - 2" }, form.Vector.Select(v => v.name));
+            Assert.Equal(new[] { "1 - 2", "3 - 2" }, Ui.Get<ListBox>(form, "lbVectors").Items.Cast<string>());
             Ui.ClickImage(form, 125, 80, MouseButtons.Right);
             Assert.Equal(1, form.nearestVector);
             Ui.Choose(form, "cmsDigitizerPBVector", "Inapplicable");
             Assert.Equal(new[] { 0 }, form.Vector[1].forcedInappl);
-            Assert.Equal("2 - 3: Inapplicable", Ui.Get<ListBox>(form, "lbVectors").Items[1]);
+            Assert.Equal("3 - 2: Inapplicable", Ui.Get<ListBox>(form, "lbVectors").Items[1]);
             Ui.ClickImage(form, 125, 80, MouseButtons.Right);
             Ui.Choose(form, "cmsDigitizerPBVector", "Inapplicable");
             Assert.Empty(form.Vector[1].forcedInappl);
             Ui.ClickImage(form, 60, 30, MouseButtons.Right);
             Ui.Choose(form, "cmsDigitizerPBVector", "Remove Vector");
-            Assert.Equal(new[] { "2 - 3" }, form.Vector.Select(v => v.name));
-            Assert.Equal(new[] { "2 - 3" }, Ui.Get<ListBox>(form, "lbVectors").Items.Cast<string>());
+            Assert.Equal(new[] { "3 - 2" }, form.Vector.Select(v => v.name));
+            Assert.Equal(new[] { "3 - 2" }, Ui.Get<ListBox>(form, "lbVectors").Items.Cast<string>());
         });
     }
 
