@@ -6,11 +6,6 @@ using Xunit;
 
 public class RuleTests
 {
-    static void With(Action<Form1> body)
-    {
-        Ui.Run(body);
-    }
-
     [Theory]
     [InlineData(50, 20, 100, 1, 3)]
     [InlineData(100, 20, 100, 1, 7)]
@@ -23,13 +18,13 @@ public class RuleTests
     [InlineData(4, 1, 9, 4, -1)]
     public void MatrixCodeMethods(double val, double min, double max, int method, int code)
     {
-        With(form => Assert.Equal(code, form.MatrixCode(val, min, max, method)));
+        Ui.Run(form => Assert.Equal(code, form.MatrixCode(val, min, max, method)));
     }
 
     [Fact]
     public void AnglesWrapAtPlusMinusPi()
     {
-        With(form =>
+        Ui.Run(form =>
         {
             Assert.Equal(Math.PI / 2, form.Angle(0, 0, 1, 0, 5, 5, 5, 9), 9);
             Assert.Equal(-Math.PI / 2, form.Angle(0, 0, 1, 0, 5, 9, 5, 5), 9);
@@ -45,7 +40,7 @@ public class RuleTests
     [Fact]
     public void MeanAngleIsCircular()
     {
-        With(form =>
+        Ui.Run(form =>
         {
             Assert.Equal(Math.PI, Math.Abs(form.MeanAngle(new List<double> { 3.1, -3.1 })), 9);
             Assert.Equal(0.2, form.MeanAngle(new List<double> { 0.1, 0.3 }), 9);
@@ -56,7 +51,7 @@ public class RuleTests
     [Fact]
     public void SortListsGiveIndicesInOrder()
     {
-        With(form =>
+        Ui.Run(form =>
         {
             Assert.Equal(new[] { 1, 0, 2 }, form.SortList(new List<int> { 5, 2, 9 }));
             Assert.Equal(new[] { 1, 0, 2 }, form.SortList(new List<int> { 3, 1, 3 }));
@@ -69,7 +64,7 @@ public class RuleTests
     [Fact]
     public void FindInapplicableVectorsFollowsLandmarkFlagsAndForcedEntries()
     {
-        With(form =>
+        Ui.Run(form =>
         {
             Data.Open(form, Data.Five());
             form.Vector[0].forcedInappl.AddRange(new[] { 2, 2 });
