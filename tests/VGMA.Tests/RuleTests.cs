@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using VGMA_v._0._2;
 using Xunit;
 
 public class RuleTests
