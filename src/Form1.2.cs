@@ -31,8 +31,8 @@ namespace VGMA_v._0._2
                     // dirpath + imagefile forms a full path for the fallback image lookup.
                     string dirpath = ofd.FileName.Replace(ofd.SafeFileName, "");
 
-                    // The reader is only released when it is collected, so the project file may
-                    // stay open after loading.
+                    // The reader is closed once the switch below has read the file, so that it can
+                    // be saved over.
                     StreamReader sr = new StreamReader(ofd.FileName);
                     string VGMAVer = sr.ReadLine();
 
@@ -342,6 +342,7 @@ namespace VGMA_v._0._2
                             MessageBox.Show("File is not #VGMA data file!");
                             break;
                     }
+                    sr.Close();
                     
                 }
             }

@@ -104,6 +104,34 @@ public class FileTests
         });
     }
 
+    static string Dataset(VGMA_v._0._2.Form1 form)
+    {
+        return string.Join("|", form.Sample.Select(s => s.name + s.group + string.Join(",", s.Xdig.Concat(s.Ydig).Concat(s.missing.Concat(s.inapplicable).Select(b => b ? 1.0 : 0))))
+            .Concat(form.Vector.Select(v => v.name + v.lm1 + v.lm2 + string.Join(",", v.forcedInappl)))
+            .Concat(form.group.Select(g => g.name + g.color.ToArgb()))
+            .Concat(form.Guideline.Select(g => g.lm1 + "," + g.lm2 + "," + g.steps)));
+    }
+
+    [Fact]
+    public void SaveRightAfterOpenWritesTheOpenedFileBack()
+    {
+        string path = null, opened = null;
+        Ui.Run(form =>
+        {
+            Data.Open(form, Data.Five(), "resaved.vgm");
+            path = form.currentFileName;
+            opened = Dataset(form);
+            Item(form, "saveToolStripMenuItem").PerformClick();
+        });
+        Ui.Run(form =>
+        {
+            Ui.Answer("Open|" + path);
+            Item(form, "openToolStripMenuItem").PerformClick();
+            Assert.Equal(5, form.Sample.Count);
+            Assert.Equal(opened, Dataset(form));
+        });
+    }
+
     [Fact]
     public void AutosaveWritesBesideTheSavedFile()
     {
