@@ -634,6 +634,9 @@ namespace VGMA_v._0._2
         /// </summary>
         public Image pbPairDrawRefresh(int width, int height, int sampleNo, int pair)
         {
+            // A preview box with no sample chosen, as with fewer than five samples, stays empty.
+            if (sampleNo < 0)
+                return null;
             int centerX = width / 2;
             int centerY = height / 2;
             double kz = 1;

@@ -215,4 +215,27 @@ public class AnalysisTests
             Assert.Contains(Color.Gray.ToArgb(), pixels);
         });
     }
+
+    [Fact]
+    public void PairPreviewWithThreeSamplesLeavesTheUnchosenBoxesEmpty()
+    {
+        var lines = Data.File("#VGMA_v.0.2.2", new string[0],
+            new[] { Data.Sample("a", -1, "100 100", "300 120", "280 250"), Data.Sample("b", -1, "90 100", "310 130", "290 240"), Data.Sample("c", -1, "110 90", "290 120", "270 260") },
+            new[] { Data.Vector("1 - 2", 0, 1), Data.Vector("2 - 3", 1, 2) }, new string[0]);
+        Ui.Run(form =>
+        {
+            Data.Open(form, lines);
+            Ui.Click(form, "bAnalyze");
+            Show(form, "tpPairwiseAnalysis");
+            var plot = Ui.Get<PictureBox>(form, "pbPairCorrPlot");
+            Ui.Call(form, "dgwPairwise_CellMouseClick", Ui.Get<DataGridView>(form, "dgwPairwise"), new DataGridViewCellMouseEventArgs(1, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+            Assert.Equal(plot.Size, plot.Image.Size);
+            for (int i = 1; i <= 5; i++)
+            {
+                var box = Ui.Get<PictureBox>(form, "pbPairDraw" + i);
+                if (i <= 3) Assert.Equal(box.Size, box.Image.Size);
+                else Assert.Null(box.Image);
+            }
+        });
+    }
 }
