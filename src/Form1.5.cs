@@ -422,7 +422,7 @@ namespace VGMA_v._0._2 {
         }
 
         private void comboBoxGroup_SelectedIndexChanged(object sender, EventArgs e) {
-            if (Sample.Count > 0) {
+            if (Sample.Count > 0 && comboBoxGroup.SelectedIndex != comboBoxGroup.Items.Count - 1) {
                 Sample[sel].group = comboBoxGroup.SelectedIndex;
                 bSelectSampleGroupColor_Draw();
             }

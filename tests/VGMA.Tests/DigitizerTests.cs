@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -217,6 +219,30 @@ public class DigitizerTests
             var swatch = (Bitmap)Ui.Get<Button>(form, "bSelectSampleGroupColor").Image;
             Assert.Equal(Color.Blue.ToArgb(), swatch.GetPixel(7, 10).ToArgb());
         });
+    }
+
+    [Fact]
+    public void SamplesThatAreOnlySelectedStayOutOfTheNewGroup()
+    {
+        var path = Ui.Temp("grouped.vgm");
+        var lines = Data.File("#VGMA_v.0.2", null,
+            new[] { Data.Sample("a", null, "10 20"), Data.Sample("b", null, "30 40"), Data.Sample("c", null, "50 60") }, new string[0][], null);
+        Ui.Run(form =>
+        {
+            Data.Open(form, lines);
+            var list = Ui.Get<ListBox>(form, "lbSample1");
+            list.SelectedIndex = 1;
+            list.SelectedIndex = 2;
+            list.SelectedIndex = 0;
+            var combo = Ui.Get<ComboBox>(form, "comboBoxGroup");
+            combo.SelectedIndex = combo.Items.Count - 1;
+            Ui.Call(form, "comboBoxGroup_SelectionChangeCommitted", combo, System.EventArgs.Empty);
+            Assert.Equal("Group 1", form.group.Single().name);
+            Ui.Answer("Save|" + path);
+            Ui.Get<ToolStripMenuItem>(form, "saveAsToolStripMenuItem").PerformClick();
+        });
+        var saved = File.ReadAllLines(path);
+        Assert.Equal(new[] { "0", "-1", "-1" }, new[] { "a", "b", "c" }.Select(name => saved[Array.IndexOf(saved, name) + 3]));
     }
 
     [Fact]
