@@ -25,11 +25,11 @@ namespace VGMA_v._0._2
         private void Form2_Activated(object sender, EventArgs e)
         {
 
-            // Owner must be a Form1; otherwise nothing is drawn and the picture keeps its previous
-            // image.
+            // Owner must be a Form1 that holds samples; otherwise nothing is drawn and the picture
+            // keeps its previous image.
             Form1 MyForm = Owner as Form1;
 
-            if (MyForm != null)
+            if (MyForm != null && MyForm.Sample.Count > 0)
             {
 
                 int numI = MyForm.Sample.Count;
@@ -107,10 +107,19 @@ namespace VGMA_v._0._2
                     }
                 }
 
+                if (this.pictureBox1.Image != null)
+                    this.pictureBox1.Image.Dispose();
                 // The picture box receives a copy of the drawing, and AutoSize grows it to the
                 // full grid so the docked panel can scroll over it.
                 this.pictureBox1.Image = new Bitmap(bitmap);
                 this.pictureBox1.SizeMode = PictureBoxSizeMode.AutoSize;
+                graphics.Dispose();
+                bitmap.Dispose();
+                penR.Dispose();
+                penLG.Dispose();
+                penG.Dispose();
+                penB.Dispose();
+                penB1.Dispose();
             }
         }
 

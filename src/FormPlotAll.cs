@@ -26,7 +26,7 @@ namespace VGMA_v._0._2
         {
             Form1 MyForm = Owner as Form1;
 
-            if (MyForm != null)
+            if (MyForm != null && MyForm.Sample.Count > 0)
             {
                 int numI = MyForm.Sample.Count; //numer of plots integer
                 // f3nCols must be at least 1, since it divides the sample count below.
@@ -122,6 +122,7 @@ namespace VGMA_v._0._2
                                         Pen pB = new Pen(Color.FromArgb(r1, r2, blue), MyForm.f3VectWdth);
 
                                         a.DrawLine(pB, Convert.ToInt32(MyForm.Sample[currentSample].Xtrans[MyForm.Vector[i].lm1] * Convert.ToDouble(MyForm.f3Res) / 1000), Convert.ToInt32(MyForm.Sample[currentSample].Ytrans[MyForm.Vector[i].lm1] * Convert.ToDouble(MyForm.f3Res) / 1000), Convert.ToInt32(MyForm.Sample[currentSample].Xtrans[MyForm.Vector[i].lm2] * Convert.ToDouble(MyForm.f3Res) / 1000), Convert.ToInt32(MyForm.Sample[currentSample].Ytrans[MyForm.Vector[i].lm2] * Convert.ToDouble(MyForm.f3Res) / 1000));
+                                        pB.Dispose();
                                     }
                                 }
                             }
@@ -161,9 +162,19 @@ namespace VGMA_v._0._2
                                 // corner, with its length value printed roughly over its middle.
                                 a.DrawLine(pBl, sW - 5, sW - 5, sW - 5 - Convert.ToInt32(l * a1), sW - 5);
                                 a.DrawString(Convert.ToString(a1), f1, sBl, sW - 15 - Convert.ToInt32(l * a1 / 2), sW - 30);
+                                pBl.Dispose();
+                                sBl.Dispose();
+                                f1.Dispose();
                             }
 
                             graphics.DrawImage(bitmap1, c * MyForm.f3Res, r * MyForm.f3Res);
+                            a.Dispose();
+                            bitmap1.Dispose();
+                            pR.Dispose();
+                            f.Dispose();
+                            fn.Dispose();
+                            sR.Dispose();
+                            sB.Dispose();
                         }
                     }
                 }
@@ -172,6 +183,9 @@ namespace VGMA_v._0._2
                 // it.
                 pictureBox1.Width = numC * MyForm.f3Res;
                 pictureBox1.Height = numR * MyForm.f3Res;
+                graphics.Dispose();
+                if (pictureBox1.Image != null)
+                    pictureBox1.Image.Dispose();
                 pictureBox1.Image = bitmap;
                 pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
             }
@@ -184,16 +198,17 @@ namespace VGMA_v._0._2
             {
                 // Saves whatever image the box holds in JPEG format, whatever extension is typed;
                 // any failure, including having no image yet, only shows a generic error box.
-                SaveFileDialog sfd = new SaveFileDialog();
-
-                sfd.Filter = "JPEG files (*.jpg)|*.jpg|All files (*.*)|*.*";
-                sfd.FilterIndex = 0;
-                sfd.RestoreDirectory = true;
-
-                if (sfd.ShowDialog() == DialogResult.OK)
+                using (SaveFileDialog sfd = new SaveFileDialog())
                 {
-                    Image img = pictureBox1.Image;
-                    img.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    sfd.Filter = "JPEG files (*.jpg)|*.jpg|All files (*.*)|*.*";
+                    sfd.FilterIndex = 0;
+                    sfd.RestoreDirectory = true;
+
+                    if (sfd.ShowDialog() == DialogResult.OK)
+                    {
+                        Image img = pictureBox1.Image;
+                        img.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    }
                 }
             }
             catch (Exception) { MessageBox.Show("Error"); }

@@ -93,6 +93,12 @@ public class AnalysisTests
             // eps (the fifth sample, second row) has its first landmark drawn red.
             var s = form.Sample[4];
             Assert.Equal(Color.Red.ToArgb(), image.GetPixel(1500 + (int)Math.Round(s.Xshape[0]) - 5, 1500 + (int)Math.Round(s.Yshape[0])).ToArgb());
+            // The next activation frees the last drawing; with no samples left it draws none.
+            Ui.Call(shapes, "Form2_Activated", shapes, EventArgs.Empty);
+            Assert.Throws<ArgumentException>(() => image.Width);
+            Ui.Answer("No");
+            Ui.Get<ToolStripMenuItem>(form, "newToolStripMenuItem").PerformClick();
+            Ui.Call(shapes, "Form2_Activated", shapes, EventArgs.Empty);
             shapes.Close();
         });
     }
@@ -151,6 +157,9 @@ public class AnalysisTests
             Assert.Equal(new Size(900, 600), picture.Image.Size);
             Ui.Answer("Save|" + path);
             Ui.Get<ToolStripMenuItem>(plot, "saveImageAsToolStripMenuItem").PerformClick();
+            Ui.Answer("No");
+            Ui.Get<ToolStripMenuItem>(form, "newToolStripMenuItem").PerformClick();
+            Ui.Call(plot, "FormPlotAll_Activated", plot, EventArgs.Empty);
             plot.Close();
         });
         using (var saved = Image.FromFile(path))
