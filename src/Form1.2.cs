@@ -402,8 +402,8 @@ namespace VGMA_v._0._2
         // Refresh image in pbDigitizer, on the 1st tab
         public void RefreshImage1()
         {
-            // Each redraw loads the image file again and allocates new bitmaps, pens and brushes
-            // that are never disposed, so collection is forced here to limit memory growth.
+            // Each redraw allocates a new bitmap and the previous one is left to the collector, so
+            // collection is forced here to limit memory growth.
             GC.Collect();
             if (Sample.Count < 1)
             {
@@ -419,14 +419,14 @@ namespace VGMA_v._0._2
                 {
                     // The source image is scaled into a new bitmap whose size is the original size
                     // times zoom. Example: a 2000x1500 image at zoom 0.5 gives a 1000x750 bitmap.
-                    image1 = new Bitmap(Image.FromFile(Sample[sel].path), Convert.ToInt32(Image.FromFile(Sample[sel].path).Width * zoom), Convert.ToInt32(Image.FromFile(Sample[sel].path).Height * zoom));
+                    using (Image source = Image.FromFile(Sample[sel].path))
+                        image1 = new Bitmap(source, Convert.ToInt32(source.Width * zoom), Convert.ToInt32(source.Height * zoom));
                 }
                 else
                 {
                     // Without an image file, the canvas is sized to fit the largest landmark
-                    // coordinates plus a 30-pixel margin. Max throws if the sample has no
-                    // landmarks.
-                    image1 = new Bitmap(Convert.ToInt32(Sample[sel].Xdig.Max() * zoom) + 30, Convert.ToInt32(Sample[sel].Ydig.Max() * zoom) + 30);
+                    // coordinates plus a 30-pixel margin, or the margin alone with no landmarks.
+                    image1 = new Bitmap(Convert.ToInt32(Sample[sel].Xdig.DefaultIfEmpty().Max() * zoom) + 30, Convert.ToInt32(Sample[sel].Ydig.DefaultIfEmpty().Max() * zoom) + 30);
                 }
 
                 Graphics draw =Graphics.FromImage(image1);
@@ -638,7 +638,19 @@ namespace VGMA_v._0._2
                                     Convert.ToInt32(Sample[sel].ScalebarY1 * zoom), Convert.ToInt32((Sample[sel].ScalebarX2) * zoom),
                                     Convert.ToInt32((Sample[sel].ScalebarY2) * zoom));
                 }
-                
+                draw.Dispose();
+                p.Dispose();
+                pgray.Dispose();
+                pdargray.Dispose();
+                pyellow.Dispose();
+                pred.Dispose();
+                pscalebar.Dispose();
+                pguide.Dispose();
+                f.Dispose();
+                s.Dispose();
+                sdark.Dispose();
+                slgray.Dispose();
+
                 // Show drawing inside PictureBox
                 pbDigitizer.Image = image1;
                 pbDigitizer.SizeMode = PictureBoxSizeMode.AutoSize;

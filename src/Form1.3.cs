@@ -425,6 +425,10 @@ namespace VGMA_v._0._2
             g2.Clear(Color.White);
             Pen p4 = new Pen(col, 3);
             g2.DrawEllipse(p4, 7, 7, 7, 7);
+            g2.Dispose();
+            p4.Dispose();
+            if (bSelectSampleGroupColor.Image != null)
+                bSelectSampleGroupColor.Image.Dispose();
             bSelectSampleGroupColor.Image = img2;
         }
 
@@ -444,6 +448,10 @@ namespace VGMA_v._0._2
             {
             }
             g2.DrawEllipse(p4, 7, 7, 7, 7);
+            g2.Dispose();
+            p4.Dispose();
+            if (bSelectSampleGroupColor.Image != null)
+                bSelectSampleGroupColor.Image.Dispose();
             bSelectSampleGroupColor.Image = img2;
         }
 
@@ -668,15 +676,14 @@ namespace VGMA_v._0._2
 
         public void pbVectorCompRefresh()
         {
-            // A full collection runs on every redraw because the previous bitmaps, pens and fonts
-            // are replaced without being disposed.
+            // A full collection runs on every redraw to limit memory growth.
             GC.Collect();
             if (Sample.Count < 1)
             {
-                // With no samples, the blank image is placed on pbDigitizer, not on pbVectorComp.
+                // With no samples, a 1x1 blank bitmap clears the picture box.
                 Image img = new Bitmap(1, 1);
                 Graphics g = Graphics.FromImage(img);
-                pbDigitizer.Image = img;
+                pbVectorComp.Image = img;
             }
             else
             {
@@ -721,6 +728,7 @@ namespace VGMA_v._0._2
                             }
                             Pen p5 = new Pen(Color.FromArgb(iR, iG, iB), f3VectWdth);
                             g.DrawLine(p5, Convert.ToInt32(Sample[sel].Xtrans[Vector[i].lm1]), Convert.ToInt32(Sample[sel].Ytrans[Vector[i].lm1]), Convert.ToInt32(Sample[sel].Xtrans[Vector[i].lm2]), Convert.ToInt32(Sample[sel].Ytrans[Vector[i].lm2]));
+                            p5.Dispose();
                         }
                     }
                 }
@@ -749,8 +757,17 @@ namespace VGMA_v._0._2
                     // The drawing origin was already moved to the centre, so adding centerX and
                     // centerY again puts the bar in the lower-right quarter.
                     g.DrawLine(scbp, centerX - 5, centerY - 5, centerX - 5 - Convert.ToInt32(sbl * scbv), centerY - 5);
-                    g.DrawString(Convert.ToString(scbv), f, scbsb, centerX - 15 - Convert.ToInt32(sbl * scbv / 2), centerY - 30);
+                    g.DrawString(Convert.ToString(scbv), scbf, scbsb, centerX - 15 - Convert.ToInt32(sbl * scbv / 2), centerY - 30);
+                    scbp.Dispose();
+                    scbsb.Dispose();
+                    scbf.Dispose();
                 }
+                g.Dispose();
+                p.Dispose();
+                f.Dispose();
+                sb.Dispose();
+                if (pbVectorComp.Image != null)
+                    pbVectorComp.Image.Dispose();
                 pbVectorComp.Image = img;
                 pbVectorComp.SizeMode = PictureBoxSizeMode.Zoom;
             }

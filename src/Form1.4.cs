@@ -552,9 +552,8 @@ namespace VGMA_v._0._2
                             dr["Max"] = DoubleRound(this.pairVectors[i].anglMax * 180 / Math.PI, 3);
                             dr["Rng"] = DoubleRound(this.pairVectors[i].anglRng * 180 / Math.PI, 3);
                             dr["SD"] = DoubleRound(this.pairVectors[i].anglSD * 180 / Math.PI, 3);
-                            // Because of evaluation order, this computes (Rng/SD)*180/pi. The
-                            // radian ratio is scaled by the degree factor.
-                            dr["Rng / SD"] = DoubleRound(this.pairVectors[i].anglRng / this.pairVectors[i].anglSD * 180 / Math.PI, 3);
+                            // The ratio has no unit, so it is not converted to degrees.
+                            dr["Rng / SD"] = DoubleRound(this.pairVectors[i].anglRng / this.pairVectors[i].anglSD, 3);
                             dtPairwiseVectors2.Rows.Add(dr);
                             // The row is added before its per-sample cells are filled. DataRow is
                             // a reference, so the later writes still reach the table.
@@ -697,6 +696,11 @@ namespace VGMA_v._0._2
             }
             // The text is drawn at the top-left corner. The offset undoes the centre translation.
             gr.DrawString(info, drawFont, drawBrush, -centerX + 1, -centerY + 1);
+            gr.Dispose();
+            grayPen.Dispose();
+            redPen.Dispose();
+            drawFont.Dispose();
+            drawBrush.Dispose();
             return myImage;
         }
         /// <summary>
@@ -771,8 +775,15 @@ namespace VGMA_v._0._2
                                 drawFont1, drawBrush1,
                                 (int)(localOffset + (scalar1 * kX) + 3),
                                 (int)(imageHeight - localOffset - (scalar2 * kY) + 3));
+                                grayPen1.Dispose();
                             }
                         }
+                        gr1.Dispose();
+                        smallGrayPen.Dispose();
+                        drawFont1.Dispose();
+                        drawBrush1.Dispose();
+                        if (this.pbPairCorrPlot.Image != null)
+                            this.pbPairCorrPlot.Image.Dispose();
                         this.pbPairCorrPlot.Image = mdImage1;
                     }
                     else
@@ -796,11 +807,11 @@ namespace VGMA_v._0._2
                     SolidBrush drawBrush2 = new SolidBrush(Color.Black);
                     //Main lines
                     gr2.DrawLine(smallGrayPen1,
-                    (int)(localOffset1 + (0 * kX1)), (int)(localOffset1 + (-1 * kY1)),
-                    (int)(localOffset1 + (0 * kX1)), (int)(localOffset1 + (1 * kY1)));
+                    (int)(localOffset1 + (XTzone1 / 2) + (0 * kX1)), (int)(localOffset1 + (YTzone1 / 2) + (-1 * kY1)),
+                    (int)(localOffset1 + (XTzone1 / 2) + (0 * kX1)), (int)(localOffset1 + (YTzone1 / 2) + (1 * kY1)));
                     gr2.DrawLine(smallGrayPen1,
-                    (int)(localOffset1 + (-1 * kX1)), (int)(localOffset1 + (0 * kY1)),
-                    (int)(localOffset1 + (1 * kX1)), (int)(localOffset1 + (0 * kY1)));
+                    (int)(localOffset1 + (XTzone1 / 2) + (-1 * kX1)), (int)(localOffset1 + (YTzone1 / 2) + (0 * kY1)),
+                    (int)(localOffset1 + (XTzone1 / 2) + (1 * kX1)), (int)(localOffset1 + (YTzone1 / 2) + (0 * kY1)));
                     //Points
                     for (int sample = 0; sample < this.Sample.Count; sample++)
                     {
@@ -823,14 +834,21 @@ namespace VGMA_v._0._2
                             double XT = Math.Cos(angl);
                             double YT = Math.Sin(angl);
                             gr2.DrawEllipse(grayPen1,
-                            (int)(localOffset1 + (XT * kX1) - 2),
-                            (int)(localOffset1 + (YT * kY1) - 2), 4, 4);
+                            (int)(localOffset1 + (XTzone1 / 2) + (XT * kX1) - 2),
+                            (int)(localOffset1 + (YTzone1 / 2) + (YT * kY1) - 2), 4, 4);
                             gr2.DrawString(Convert.ToString(sample + 1),
                             drawFont2, drawBrush2,
-                            (int)(localOffset1 + (XT * kX1 * 1.03) - 7),
-                            (int)(localOffset1 + (YT * kY1 * 1.03) - 7));
+                            (int)(localOffset1 + (XTzone1 / 2) + (XT * kX1 * 1.03) - 7),
+                            (int)(localOffset1 + (YTzone1 / 2) + (YT * kY1 * 1.03) - 7));
+                            grayPen1.Dispose();
                         }
                     }
+                    gr2.Dispose();
+                    smallGrayPen1.Dispose();
+                    drawFont2.Dispose();
+                    drawBrush2.Dispose();
+                    if (this.pbPairCorrPlot.Image != null)
+                        this.pbPairCorrPlot.Image.Dispose();
                     this.pbPairCorrPlot.Image = mdImage2;
                     break;
                 case 3:
@@ -861,12 +879,11 @@ namespace VGMA_v._0._2
                     //Main concentric circles
                     for (int circle = 0; circle < Math.Max(XSrange, YSrange) / 10; circle++)
                     {
-                        // Circles and points are centred at localOffset2 + XTzone2/2 on both axes.
-                        // The X half-width is used for Y too, so the centre is only vertically
-                        // centred when the plot is square.
-                        gr3.DrawEllipse(smallGrayPen2, (int)(localOffset2 + (XTzone2 / 2) + (-10 * circle * kX2)), (int)(localOffset2 + (XTzone2 / 2) + (-10 * circle * kY2)),
-                            (int)(localOffset2 + (XTzone2 / 2) + (10 * circle * kX2)) - (int)(localOffset2 + (XTzone2 / 2) + (-10 * circle * kX2)),
-                            (int)(localOffset2 + (XTzone2 / 2) + (10 * circle * kY2)) - (int)(localOffset2 + (XTzone2 / 2) + (-10 * circle * kY2)));
+                        // Circles and points are centred at the origin, which lies -XSmin and
+                        // -YSmin in from the plot zone's left and top edges.
+                        gr3.DrawEllipse(smallGrayPen2, (int)(localOffset2 - (XSmin * kX2) + (-10 * circle * kX2)), (int)(localOffset2 - (YSmin * kY2) + (-10 * circle * kY2)),
+                            (int)(localOffset2 - (XSmin * kX2) + (10 * circle * kX2)) - (int)(localOffset2 - (XSmin * kX2) + (-10 * circle * kX2)),
+                            (int)(localOffset2 - (YSmin * kY2) + (10 * circle * kY2)) - (int)(localOffset2 - (YSmin * kY2) + (-10 * circle * kY2)));
                     }
                     //Points
                     for (int sample = 0; sample < this.Sample.Count; sample++)
@@ -881,14 +898,21 @@ namespace VGMA_v._0._2
                             }
                             catch (Exception) { }
                             gr3.DrawEllipse(grayPen1,
-                            (int)(localOffset2 + (XTzone2 / 2) + (this.pairVectors[p].vDiffX[sample] * kX2) - 2),
-                            (int)(localOffset2 + (XTzone2 / 2) + (this.pairVectors[p].vDiffY[sample] * kY2) - 2), 4, 4);
+                            (int)(localOffset2 - (XSmin * kX2) + (this.pairVectors[p].vDiffX[sample] * kX2) - 2),
+                            (int)(localOffset2 - (YSmin * kY2) + (this.pairVectors[p].vDiffY[sample] * kY2) - 2), 4, 4);
                             gr3.DrawString(Convert.ToString(sample + 1),
                             drawFont3, drawBrush3,
-                            (int)(localOffset2 + (XTzone2 / 2) + (this.pairVectors[p].vDiffX[sample] * kX2) + 3),
-                            (int)(localOffset2 + (XTzone2 / 2) + (this.pairVectors[p].vDiffY[sample] * kY2) + 3));
+                            (int)(localOffset2 - (XSmin * kX2) + (this.pairVectors[p].vDiffX[sample] * kX2) + 3),
+                            (int)(localOffset2 - (YSmin * kY2) + (this.pairVectors[p].vDiffY[sample] * kY2) + 3));
+                            grayPen1.Dispose();
                         }
                     }
+                    gr3.Dispose();
+                    smallGrayPen2.Dispose();
+                    drawFont3.Dispose();
+                    drawBrush3.Dispose();
+                    if (this.pbPairCorrPlot.Image != null)
+                        this.pbPairCorrPlot.Image.Dispose();
                     this.pbPairCorrPlot.Image = mdImage3;
                     break;
             }

@@ -142,8 +142,9 @@ namespace VGMA_v._0._2 {
                         }
                         else if (step == 1) {
                             int nearestLM2 = FindNearestLM(X, Y);
-                            if (nearestLM2 > -1) {
-                                Guideline.Add(new GuidelineClass() { lm1 = nearestLM, lm2 = nearestLM2, steps = Convert.ToInt32(tbPlotGuideline.Text) });
+                            int steps;
+                            if (nearestLM2 > -1 && int.TryParse(tbPlotGuideline.Text, out steps)) {
+                                Guideline.Add(new GuidelineClass() { lm1 = nearestLM, lm2 = nearestLM2, steps = steps });
                                 nearestLM = -1;
                                 step = -1;
                                 highlightLM.Clear();
@@ -252,7 +253,7 @@ namespace VGMA_v._0._2 {
                                     Vector[i].forcedInappl[j]--;
                             }
                         }
-                        if (sel > 0)
+                        if (sel > 0 && sel >= lbSample1Select)
                             sel--;
                         lbSample1Select = -1;
                         FindInapplicableVectors();
@@ -265,6 +266,8 @@ namespace VGMA_v._0._2 {
         }
 
         private void cmsLBVectors1_ItemClicked(object sender, ToolStripItemClickedEventArgs e) {
+            if (lbVectorsSelect < 0)
+                return;
             switch (e.ClickedItem.Text) {
                 case "Normal":
                     if (Vector[lbVectorsSelect].forcedInappl.Contains(sel))
@@ -458,7 +461,10 @@ namespace VGMA_v._0._2 {
         }
 
         private void bPlotAll_Click(object sender, EventArgs e) {
-            f3nCols = Convert.ToInt32(tbPlotAllCols.Text);
+            int nCols;
+            if (!int.TryParse(tbPlotAllCols.Text, out nCols) || nCols < 1)
+                return;
+            f3nCols = nCols;
             f3Res = Convert.ToInt32(tbResolution.Text);
             f3Angl = trackBarRotate.Value;
             f3LM = cbLand2.Checked;

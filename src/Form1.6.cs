@@ -478,10 +478,10 @@ namespace VGMA_v._0._2
                     int j = 0;
                     while (j < rowsInMatrix)
                     {
-                        // Row 0 holds the most significant digit. Here the digits come from the
-                        // zero-based index i, not from i + 1. For i = 24: the units digit is
-                        // floor(24 % 10 / 1) = 4, and the tens digit is floor(24 % 100 / 10) = 2.
-                        mapOfCharacterNumberIdentifiers[rowsInMatrix - j - 1, i] = Convert.ToInt32(Math.Floor((i % (Math.Pow(10, j + 1))) / (Math.Pow(10, j))));
+                        // Row 0 holds the most significant digit of the one-based character
+                        // number. For character 25 (i = 24): the units digit is
+                        // floor(25 % 10 / 1) = 5, and the tens digit is floor(25 % 100 / 10) = 2.
+                        mapOfCharacterNumberIdentifiers[rowsInMatrix - j - 1, i] = Convert.ToInt32(Math.Floor(((i + 1) % (Math.Pow(10, j + 1))) / (Math.Pow(10, j))));
                         j++;
                     }
                 }

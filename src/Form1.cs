@@ -194,6 +194,8 @@ namespace VGMA_v._0._2
             vBY = y2B - y1B;
 
             num = (vAX * vBX + vAY * vBY) / (Hypotenuse(vAX, vAY) * Hypotenuse(vBX, vBY));
+            // Rounding can push the cosine of parallel vectors just past 1 or -1.
+            num = Math.Max(-1, Math.Min(1, num));
 
             cross = vAX * vBY - vAY * vBX; //z coordinate of the cross product
 
@@ -212,6 +214,7 @@ namespace VGMA_v._0._2
             double num, cross;
 
             num = (x1 * x2 + y1 * y2) / (Hypotenuse(x1, y1) * Hypotenuse(x2, y2));
+            num = Math.Max(-1, Math.Min(1, num));
 
             cross = x1 * y2 - y1 * x2; //z coordinate of the cross product
 
@@ -577,11 +580,12 @@ namespace VGMA_v._0._2
             try
             {
                 zoom = Sample[sel].Panel1Zoom;
-                panelTab1Main.HorizontalScroll.Value = Sample[sel].Panel1HorScroll;
-                panelTab1Main.VerticalScroll.Value = Sample[sel].Panel1VerScroll;
                 lbSample1.SelectedIndex = sel;
                 Refresh_lbVectors();
                 RefreshImage1();
+                // The scroll range is the new image's only once it is drawn.
+                panelTab1Main.HorizontalScroll.Value = Sample[sel].Panel1HorScroll;
+                panelTab1Main.VerticalScroll.Value = Sample[sel].Panel1VerScroll;
                 // Resetting step abandons any half-placed landmark, vector or scalebar from the
                 // previously selected sample.
                 step = -1;
@@ -777,10 +781,11 @@ namespace VGMA_v._0._2
                 Sample[sel].Panel1HorScroll = panelTab1Main.HorizontalScroll.Value;
                 Sample[sel].Panel1VerScroll = panelTab1Main.VerticalScroll.Value;
             }
+            StreamWriter sw = null;
             try
             {
                 #region writing serialization
-                StreamWriter sw = new StreamWriter(fileName);
+                sw = new StreamWriter(fileName);
                 //version control
                 sw.WriteLine("#VGMA_v." + "0.2.2");
 
@@ -859,6 +864,8 @@ namespace VGMA_v._0._2
             }
             catch (Exception)
             {
+                if (sw != null)
+                    sw.Close();
                 MessageBox.Show("Save file error :(\nMake any changes to the dataset and try to save it again\nI really have no idea what is " +
                     "causing this error, but the suggested method helps...");
                 return false;

@@ -148,6 +148,9 @@ public class AnalysisTests
             Analyze(form);
             Show(form, "tpVectorComparison");
             Ui.Get<TextBox>(form, "tbResolution").Text = "300";
+            Ui.Get<TextBox>(form, "tbPlotAllCols").Text = "";
+            Ui.Click(form, "bPlotAll");
+            Assert.Empty(Application.OpenForms.OfType<FormPlotAll>());
             Ui.Get<TextBox>(form, "tbPlotAllCols").Text = "3";
             Ui.Click(form, "bPlotAll");
             var plot = Application.OpenForms.OfType<FormPlotAll>().Single();
@@ -184,6 +187,7 @@ public class AnalysisTests
             Ui.Click(form, "bPairwiseAngles");
             Assert.Equal(new[] { "ID", "Vector 1", "Vector 2", "N", "Min", "Max", "Rng", "SD", "Rng / SD" }, columns());
             Assert.Equal(Math.Round(form.pairVectors[0].anglRng * 180 / Math.PI, 3), (double)grid.Rows[0].Cells["Rng"].Value);
+            Assert.Equal(Math.Round(form.pairVectors[0].anglRng / form.pairVectors[0].anglSD, 3), (double)grid.Rows[0].Cells["Rng / SD"].Value);
             Ui.Click(form, "bPairwiseVectors");
             Assert.Equal(11, columns().Length);
             Assert.Equal("Max / Min / SD", columns()[10]);
@@ -210,6 +214,24 @@ public class AnalysisTests
                 plot.Image = null;
                 Ui.Call(form, "dgwPairwise_CellMouseClick", grid, new DataGridViewCellMouseEventArgs(1, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
                 Assert.Equal(plot.Size, plot.Image.Size);
+                // alpha's point (red, its group's colour) lies where its values fall in the plot.
+                var pair = form.pairVectors[0];
+                double w = plot.Width - 60, h = plot.Height - 60, x, y;
+                if (mode == "bPairwiseAngles")
+                {
+                    double angle = form.Vector[pair.v2].angle[0] - form.Vector[pair.v1].angle[0];
+                    x = w / 2 * (1 + Math.Cos(angle));
+                    y = h / 2 * (1 + Math.Sin(angle));
+                }
+                else if (mode == "bPairwiseVectors")
+                {
+                    double xMin = Math.Min(pair.vDiffXappl.Min(), 0), yMin = Math.Min(pair.vDiffYappl.Min(), 0);
+                    x = w * (pair.vDiffX[0] - xMin) / (Math.Max(pair.vDiffXappl.Max(), 0) - xMin);
+                    y = h * (pair.vDiffY[0] - yMin) / (Math.Max(pair.vDiffYappl.Max(), 0) - yMin);
+                }
+                else continue;
+                var image = (Bitmap)plot.Image;
+                Assert.Contains(Color.Red.ToArgb(), Enumerable.Range(-3, 7).SelectMany(dx => Enumerable.Range(-3, 7).Select(dy => image.GetPixel((int)(30 + x) + dx, (int)(30 + y) + dy).ToArgb())));
             }
             for (int i = 1; i <= 5; i++)
             {

@@ -157,9 +157,12 @@ public class DigitizerTests
         {
             Ui.AddSample(form, "a.jpg");
             Ui.Landmarks(form, 20, 20, 100, 40, 150, 120);
-            Ui.Get<TextBox>(form, "tbPlotGuideline").Text = "4";
+            Ui.Get<TextBox>(form, "tbPlotGuideline").Text = "";
             Ui.Click(form, "bPlotGuideline");
             Ui.ClickImage(form, 150, 120);
+            Ui.ClickImage(form, 20, 20);
+            Assert.Empty(form.Guideline);
+            Ui.Get<TextBox>(form, "tbPlotGuideline").Text = "4";
             Ui.ClickImage(form, 20, 20);
             var g = form.Guideline.Single();
             Assert.Equal(new[] { 2, 0, 4 }, new[] { g.lm1, g.lm2, g.steps });
@@ -270,6 +273,10 @@ public class DigitizerTests
             RightPress(form, "lbVectors", 0);
             Ui.Choose(form, "cmsLBVectors1", "Remove");
             Assert.Equal(new[] { "jaw", "3 - 4" }, form.Vector.Select(v => v.name));
+            // A right-click below the last vector chooses none.
+            Ui.Call(form, "lbVectors_MouseDown", list, new MouseEventArgs(MouseButtons.Right, 1, 5, list.Height - 3, 0));
+            Ui.Choose(form, "cmsLBVectors1", "Remove");
+            Assert.Equal(2, form.Vector.Count);
         });
     }
 }

@@ -43,6 +43,18 @@ public class FileTests
     }
 
     [Fact]
+    public void OpenReadsASampleWithNoImageAndNoLandmarks()
+    {
+        var lines = Data.File("#VGMA_v.0.2.2", new string[0], new[] { Data.Sample("a", -1) }, new string[0][], new string[0]);
+        Ui.Run(form =>
+        {
+            Data.Open(form, lines);
+            Assert.EndsWith("file loaded successfully", Ui.Get<ToolStripStatusLabel>(form, "toolStripStatusLabel1").Text);
+            Assert.Equal(new[] { "0 LM: a" }, Ui.Get<ListBox>(form, "lbSample1").Items.Cast<string>());
+        });
+    }
+
+    [Fact]
     public void OpenRefusesAFileWithAnotherFirstLine()
     {
         Ui.Run(form =>

@@ -30,6 +30,10 @@ public class RuleTests
             Assert.Equal(Math.PI, form.Angle(0, 0, 1, 0, 0, 0, -1, 0), 9);
             Assert.True(form.Angle(0, 0, 1, 0, 0, 0, -1, -1e-6) < -3.14);
             Assert.Equal(-Math.PI / 2, form.Angle(0, 1, 1, 0), 9);
+            // Parallel vectors whose cosine rounds past 1 or -1.
+            Assert.Equal(0, form.Angle(0, 0, 1, 6, 0, 0, 3, 18));
+            Assert.Equal(Math.PI, form.Angle(0, 0, 1, 6, 0, 0, -3, -18));
+            Assert.Equal(0, form.Angle(1, 6, 3, 18));
             Assert.Equal(4 - 2 * Math.PI, form.AngleAdd(3, 1), 9);
             Assert.Equal(2 * Math.PI - 4, form.AngleAdd(-3, -1), 9);
             Assert.Equal(0.5, form.AngleAdd(0.2, 0.3), 9);
