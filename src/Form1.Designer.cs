@@ -35,7 +35,7 @@ namespace VGMA_v._0._2
             this.bMoveLM = new System.Windows.Forms.Button();
             this.bPlotLM = new System.Windows.Forms.Button();
             this.cmsDigitizerPB = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.qweToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.missingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.normalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.inapplicableToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.cmsDigitizerPBVector = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -702,7 +702,7 @@ namespace VGMA_v._0._2
             this.cmsDigitizerPB.ImageScalingSize = new System.Drawing.Size(20, 20);
             this.cmsDigitizerPB.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.normalToolStripMenuItem,
-            this.qweToolStripMenuItem,
+            this.missingToolStripMenuItem,
             this.inapplicableToolStripMenuItem,
             this.removeToolStripMenuItem});
             this.cmsDigitizerPB.Name = "cmsDigitizerPB";
@@ -716,11 +716,11 @@ namespace VGMA_v._0._2
             this.normalToolStripMenuItem.Size = new System.Drawing.Size(160, 24);
             this.normalToolStripMenuItem.Text = "Normal";
             // 
-            // qweToolStripMenuItem
+            // missingToolStripMenuItem
             // 
-            this.qweToolStripMenuItem.Name = "qweToolStripMenuItem";
-            this.qweToolStripMenuItem.Size = new System.Drawing.Size(160, 24);
-            this.qweToolStripMenuItem.Text = "Missing";
+            this.missingToolStripMenuItem.Name = "missingToolStripMenuItem";
+            this.missingToolStripMenuItem.Size = new System.Drawing.Size(160, 24);
+            this.missingToolStripMenuItem.Text = "Missing";
             // 
             // inapplicableToolStripMenuItem
             // 
@@ -963,7 +963,7 @@ namespace VGMA_v._0._2
             this.trackBarZoom.TabIndex = 3;
             this.trackBarZoom.TickFrequency = 10;
             this.trackBarZoom.Value = 50;
-            this.trackBarZoom.Scroll += new System.EventHandler(this.trackBar1_Scroll);
+            this.trackBarZoom.Scroll += new System.EventHandler(this.trackBarZoom_Scroll);
             // 
             // label6
             // 
@@ -1199,7 +1199,7 @@ namespace VGMA_v._0._2
             this.bPairwiseScalars.TabIndex = 0;
             this.bPairwiseScalars.Text = "Scalars";
             this.bPairwiseScalars.UseVisualStyleBackColor = true;
-            this.bPairwiseScalars.Click += new System.EventHandler(this.button1_Click);
+            this.bPairwiseScalars.Click += new System.EventHandler(this.bPairwiseScalars_Click);
             // 
             // bPairwiseAngles
             // 
@@ -1684,7 +1684,7 @@ namespace VGMA_v._0._2
             this.bNexusPAUP.TabIndex = 26;
             this.bNexusPAUP.Text = "Export for PAUP";
             this.bNexusPAUP.UseVisualStyleBackColor = true;
-            this.bNexusPAUP.Click += new System.EventHandler(this.bNexus_Click);
+            this.bNexusPAUP.Click += new System.EventHandler(this.bNexusPAUP_Click);
             // 
             // bNexusMrBayes
             // 

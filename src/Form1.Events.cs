@@ -444,7 +444,7 @@ namespace VGMA_v._0._2 {
             pbVectorCompRefresh();
         }
 
-        private void trackBar1_Scroll(object sender, EventArgs e) {
+        private void trackBarZoom_Scroll(object sender, EventArgs e) {
             f3Zoom = Math.Pow(10, Convert.ToDouble(trackBarZoom.Value) / 50.0) / 10.0;
             ShapeTransformation();
             pbVectorCompRefresh();
@@ -509,7 +509,7 @@ namespace VGMA_v._0._2 {
             }
         }
 
-        private void button1_Click(object sender, EventArgs e) {
+        private void bPairwiseScalars_Click(object sender, EventArgs e) {
             pairwiseMode = 1;
             PairwiseModeChanged();
             RefreshCorrTable(pairwiseMode);

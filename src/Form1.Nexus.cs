@@ -17,7 +17,7 @@ namespace VGMA_v._0._2
         /// angle, scalar ratio, pair angle, vector difference. The counts and weight ranges below
         /// depend on that order.
         /// </summary>
-        private void bNexus_Click(object sender, EventArgs e)
+        private void bNexusPAUP_Click(object sender, EventArgs e)
         {
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";

@@ -34,7 +34,7 @@ namespace VGMA_v._0._2
         private Button bMoveLM;
         private Button bPlotLM;
         private ContextMenuStrip cmsDigitizerPB;
-        private ToolStripMenuItem qweToolStripMenuItem;
+        private ToolStripMenuItem missingToolStripMenuItem;
         private ToolStripMenuItem normalToolStripMenuItem;
         private ToolStripMenuItem inapplicableToolStripMenuItem;
         private ContextMenuStrip cmsDigitizerPBVector;

@@ -126,7 +126,7 @@ public class AnalysisTests
             Assert.Equal(s.Xshape[1], s.Ytrans[1], 6);
             var zoom = Ui.Get<TrackBar>(form, "trackBarZoom");
             zoom.Value = 100;
-            Ui.Call(form, "trackBar1_Scroll", zoom, EventArgs.Empty);
+            Ui.Call(form, "trackBarZoom_Scroll", zoom, EventArgs.Empty);
             Assert.Equal(10, form.f3Zoom, 9);
             Assert.Equal(-10 * s.Yshape[1], s.Xtrans[1], 6);
             Assert.NotSame(before, picture.Image);
