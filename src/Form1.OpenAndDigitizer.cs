@@ -441,7 +441,7 @@ namespace VGMA_v._0._2
                 }
                 Pen p = new Pen(Color.Red, 3);
                 Pen pgray = new Pen(Color.Gray, 2);
-                Pen pdargray = new Pen(Color.LightGray, 2);
+                Pen plgray = new Pen(Color.LightGray, 2);
                 Pen pyellow = new Pen(Color.Orange, 5);
                 Pen pred = new Pen(Color.Coral, 3);
                 Pen pscalebar = new Pen(Color.Red, 8);
@@ -472,7 +472,7 @@ namespace VGMA_v._0._2
                         }
                         else if (Sample[sel].inapplicable[i])
                         {
-                            draw.DrawEllipse(pdargray, Convert.ToInt32(Sample[sel].Xdig[i] * zoom) - 4, Convert.ToInt32(Sample[sel].Ydig[i] * zoom) - 4, 8, 8);
+                            draw.DrawEllipse(plgray, Convert.ToInt32(Sample[sel].Xdig[i] * zoom) - 4, Convert.ToInt32(Sample[sel].Ydig[i] * zoom) - 4, 8, 8);
                         }
                     }
                     if (cbNumb.Checked)
@@ -518,7 +518,7 @@ namespace VGMA_v._0._2
                             }
                             else if (Vector[i].inapplicable.Contains(sel))
                             {
-                                draw.DrawLine(pdargray, Convert.ToInt32(Sample[sel].Xdig[Vector[i].lm1] * zoom),
+                                draw.DrawLine(plgray, Convert.ToInt32(Sample[sel].Xdig[Vector[i].lm1] * zoom),
                                     Convert.ToInt32(Sample[sel].Ydig[Vector[i].lm1] * zoom), Convert.ToInt32((Sample[sel].Xdig[Vector[i].lm2]) * zoom),
                                     Convert.ToInt32((Sample[sel].Ydig[Vector[i].lm2]) * zoom));
                             }
@@ -641,7 +641,7 @@ namespace VGMA_v._0._2
                 draw.Dispose();
                 p.Dispose();
                 pgray.Dispose();
-                pdargray.Dispose();
+                plgray.Dispose();
                 pyellow.Dispose();
                 pred.Dispose();
                 pscalebar.Dispose();

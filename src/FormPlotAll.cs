@@ -102,8 +102,8 @@ namespace VGMA_v._0._2
                                 {
                                     if (!MyForm.Vector[i].missing.Contains(currentSample) && !MyForm.Vector[i].inapplicable.Contains(currentSample))
                                     {
-                                        int r1 = 0;
-                                        int r2 = 0;
+                                        int red = 0;
+                                        int green = 0;
                                         int blue = 0;
 
                                         // IndexOf finds this vector's position in the sample's
@@ -114,12 +114,12 @@ namespace VGMA_v._0._2
                                         // gives green 255. The ratio must stay within 0 to 1 for
                                         // FromArgb to accept the channel.
                                         if (MyForm.vectorComparison[currentSample].ScalarRatio[MyForm.vectorComparison[currentSample].vector.IndexOf(i)] < 0.5)
-                                            r1 = Convert.ToInt32(255 - 510 * MyForm.vectorComparison[currentSample].ScalarRatio[MyForm.vectorComparison[currentSample].vector.IndexOf(i)]);
+                                            red = Convert.ToInt32(255 - 510 * MyForm.vectorComparison[currentSample].ScalarRatio[MyForm.vectorComparison[currentSample].vector.IndexOf(i)]);
                                         else
-                                            r2 = Convert.ToInt32(-255 + 510 * MyForm.vectorComparison[currentSample].ScalarRatio[MyForm.vectorComparison[currentSample].vector.IndexOf(i)]);
+                                            green = Convert.ToInt32(-255 + 510 * MyForm.vectorComparison[currentSample].ScalarRatio[MyForm.vectorComparison[currentSample].vector.IndexOf(i)]);
 
 
-                                        Pen pB = new Pen(Color.FromArgb(r1, r2, blue), MyForm.f3VectWdth);
+                                        Pen pB = new Pen(Color.FromArgb(red, green, blue), MyForm.f3VectWdth);
 
                                         a.DrawLine(pB, Convert.ToInt32(MyForm.Sample[currentSample].Xtrans[MyForm.Vector[i].lm1] * Convert.ToDouble(MyForm.f3Res) / 1000), Convert.ToInt32(MyForm.Sample[currentSample].Ytrans[MyForm.Vector[i].lm1] * Convert.ToDouble(MyForm.f3Res) / 1000), Convert.ToInt32(MyForm.Sample[currentSample].Xtrans[MyForm.Vector[i].lm2] * Convert.ToDouble(MyForm.f3Res) / 1000), Convert.ToInt32(MyForm.Sample[currentSample].Ytrans[MyForm.Vector[i].lm2] * Convert.ToDouble(MyForm.f3Res) / 1000));
                                         pB.Dispose();
