@@ -98,7 +98,7 @@ namespace VGMA_v._0._2
 
                 // One header row per decimal digit of the character count. For example, 25
                 // characters gives log10 = 1.40, rounded up to 2 rows.
-                int theNumberOfRows = Convert.ToInt32(RoundUp(Math.Log10(numberOfCharacters)));
+                int theNumberOfRows = RoundUp(Math.Log10(numberOfCharacters));
                 int[,] transposedMatrixOfCharacterNumberIdentifiers = new int[theNumberOfRows, numberOfCharacters];
 
                 for (int i = 0; i < numberOfCharacters; i++)

@@ -56,14 +56,14 @@ namespace VGMA_v._0._2
                                     }
                                     for (int i = 0; i < spNum; i++)
                                     {
-                                        Sample[i].name = Convert.ToString(sr.ReadLine());
+                                        Sample[i].name = sr.ReadLine();
 
                                         // Try to open image from specified path (usually in project folder)
                                         // if not working, try to look in project folder
                                         // and if not working, no photo.
                                         
-                                        string path = Convert.ToString(sr.ReadLine());
-                                        string imagefile = Convert.ToString(sr.ReadLine());
+                                        string path = sr.ReadLine();
+                                        string imagefile = sr.ReadLine();
                                         if (File.Exists(path))
                                         {                                            
                                             Sample[i].path = path;
@@ -110,7 +110,7 @@ namespace VGMA_v._0._2
                                     for (int i = 0; i < vectorNum; i++)
                                     {
                                         Vector.Add(new VectorClass());
-                                        Vector[i].name = Convert.ToString(sr.ReadLine());
+                                        Vector[i].name = sr.ReadLine();
                                         // lm1 and lm2 are zero-based landmark indexes into each
                                         // sample's Xdig and Ydig lists.
                                         Vector[i].lm1 = Convert.ToInt32(sr.ReadLine());
@@ -160,14 +160,14 @@ namespace VGMA_v._0._2
                                 }
                                 for (int i = 0; i < spNum; i++)
                                 {
-                                    Sample[i].name = Convert.ToString(sr.ReadLine());
+                                    Sample[i].name = sr.ReadLine();
 
                                     // Try to open image from specified path (usually in project folder)
                                     // if not working, try to look in project folder
                                     // and if not working, no photo.
 
-                                    string path = Convert.ToString(sr.ReadLine());
-                                    string imagefile = Convert.ToString(sr.ReadLine());
+                                    string path = sr.ReadLine();
+                                    string imagefile = sr.ReadLine();
                                     if (File.Exists(path))
                                     {
                                         Sample[i].path = path;
@@ -212,7 +212,7 @@ namespace VGMA_v._0._2
                                 for (int i = 0; i < vectorNum; i++)
                                 {
                                     Vector.Add(new VectorClass());
-                                    Vector[i].name = Convert.ToString(sr.ReadLine());
+                                    Vector[i].name = sr.ReadLine();
                                     Vector[i].lm1 = Convert.ToInt32(sr.ReadLine());
                                     Vector[i].lm2 = Convert.ToInt32(sr.ReadLine());
                                     int inappllmNum = Convert.ToInt32(sr.ReadLine());
@@ -254,14 +254,14 @@ namespace VGMA_v._0._2
                                 }
                                 for (int i = 0; i < spNum; i++)
                                 {
-                                    Sample[i].name = Convert.ToString(sr.ReadLine());
+                                    Sample[i].name = sr.ReadLine();
 
                                     // Try to open image from specified path (usually in project folder)
                                     // if not working, try to look in project folder
                                     // and if not working, no photo.
 
-                                    string path = Convert.ToString(sr.ReadLine());
-                                    string imagefile = Convert.ToString(sr.ReadLine());
+                                    string path = sr.ReadLine();
+                                    string imagefile = sr.ReadLine();
                                     if (File.Exists(path))
                                     {
                                         Sample[i].path = path;
@@ -306,7 +306,7 @@ namespace VGMA_v._0._2
                                 for (int i = 0; i < vectorNum; i++)
                                 {
                                     Vector.Add(new VectorClass());
-                                    Vector[i].name = Convert.ToString(sr.ReadLine());
+                                    Vector[i].name = sr.ReadLine();
                                     Vector[i].lm1 = Convert.ToInt32(sr.ReadLine());
                                     Vector[i].lm2 = Convert.ToInt32(sr.ReadLine());
                                     int inappllmNum = Convert.ToInt32(sr.ReadLine());

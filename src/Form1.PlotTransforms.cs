@@ -42,43 +42,37 @@ namespace VGMA_v._0._2
 
         private static int tX(double x, ref pars a) //transforms x coordinates
         {
-            double tX = x * a.kX + a.offset;
-            return Convert.ToInt32(tX);
+            return Convert.ToInt32(x * a.kX + a.offset);
         }
 
         private static int tY(double y, ref pars a) //transforms y coordinates
         {
             // Flips the axis: with offset 10, YTzone 400, kY 2 and y 50 the result is 10 + 400 -
             // 100 = 310.
-            double tY = a.offset + a.YTzone - y * a.kY;
-            return Convert.ToInt32(tY);
+            return Convert.ToInt32(a.offset + a.YTzone - y * a.kY);
         }
 
         private static int tXA(double x, ref parsA a) //transforms x coordinates
         {
             // Adds 1 first, so a value of -1 lands exactly on offsetA.
-            double tXA = (x + 1) * a.kXA + a.offsetA;
-            return Convert.ToInt32(tXA);
+            return Convert.ToInt32((x + 1) * a.kXA + a.offsetA);
         }
 
         private static int tYA(double y, ref parsA a) //transforms y coordinates
         {
-            double tYA = a.offsetA + a.YTzoneA - (y + 1) * a.kYA;
-            return Convert.ToInt32(tYA);
+            return Convert.ToInt32(a.offsetA + a.YTzoneA - (y + 1) * a.kYA);
         }
 
         private static int tXV(double x, ref parsA a) //transforms x coordinates
         {
             // Subtracting the minimum puts XSminV at offsetV; the y version does the same with
             // YSminV.
-            double tXV = (x - a.XSminV) * a.kXV + a.offsetV;
-            return Convert.ToInt32(tXV);
+            return Convert.ToInt32((x - a.XSminV) * a.kXV + a.offsetV);
         }
 
         private static int tYV(double y, ref parsA a) //transforms y coordinates
         {
-            double tYV = a.offsetV + a.YTzoneV - (y - a.YSminV) * a.kYV;
-            return Convert.ToInt32(tYV);
+            return Convert.ToInt32(a.offsetV + a.YTzoneV - (y - a.YSminV) * a.kYV);
         }
     }
 }

@@ -647,7 +647,7 @@ namespace VGMA_v._0._2
                 kz = Convert.ToDouble(height) / 1000;
             Image myImage = new Bitmap(width, height);
             Graphics gr = Graphics.FromImage(myImage);
-            gr.TranslateTransform((float)centerX, (float)centerY);
+            gr.TranslateTransform(centerX, centerY);
             Pen grayPen = new Pen(Color.Gray, 2);
             Pen redPen = new Pen(Color.Red, 2);
             Font drawFont = new Font(FontFamily.GenericSansSerif, 8);

@@ -382,14 +382,13 @@ namespace VGMA_v._0._2
         {
             if (list.Count > 0)
             {
-                double var = 0, sd;
+                double var = 0;
                 double n = Convert.ToDouble(list.Count);
                 double avg = list.Average();
 
                 for (int i = 0; i < list.Count; i++) var += Math.Pow((list[i] - avg), 2);
 
-                sd = Math.Sqrt(var / n);
-                return sd;
+                return Math.Sqrt(var / n);
             }
             else return -1;
         }
@@ -404,7 +403,7 @@ namespace VGMA_v._0._2
             if (x.Count != y.Count) return -2000000;
 
             double meanx, meany;
-            double part1 = 0, part2 = 0, part3 = 0, part4, r;
+            double part1 = 0, part2 = 0, part3 = 0;
 
             meanx = Mean(x);
             meany = Mean(y);
@@ -415,9 +414,7 @@ namespace VGMA_v._0._2
                 part2 += Math.Pow((x[i] - meanx), 2);
                 part3 += Math.Pow((y[i] - meany), 2);
             }
-            part4 = Math.Sqrt(part2 * part3);
-            r = part1 / part4;
-            return r;
+            return part1 / Math.Sqrt(part2 * part3);
         }
 
         /// <summary>
@@ -834,7 +831,7 @@ namespace VGMA_v._0._2
                 sw.WriteLine(Convert.ToString(Vector.Count) ?? "");
                 for (int i = 0; i < Vector.Count; i++)
                 {
-                    sw.WriteLine(Convert.ToString(Vector[i].name) ?? "");
+                    sw.WriteLine(Vector[i].name ?? "");
                     sw.WriteLine(Convert.ToString(Vector[i].lm1) ?? "");
                     sw.WriteLine(Convert.ToString(Vector[i].lm2) ?? "");
                     // Per vector: name, the two landmark indices, then a count followed by that

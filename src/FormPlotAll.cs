@@ -206,8 +206,7 @@ namespace VGMA_v._0._2
 
                     if (sfd.ShowDialog() == DialogResult.OK)
                     {
-                        Image img = pictureBox1.Image;
-                        img.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                        pictureBox1.Image.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
                     }
                 }
             }
