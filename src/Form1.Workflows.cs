@@ -40,9 +40,9 @@ namespace VGMA_v._0._2
         public int lbSample1Select = -1;
         public int lbVectorsSelect = -1;
         public int vectorSel = -1;
-        public int comboBoxGroupIndex = 0;  //For future use
+        public int comboBoxGroupIndex = 0;
 
-        //Variables for Digitizing workflow
+        //Variables for Vector comparison workflow
         public int f3nCols = 0;
         public int f3Angl = 0;
         public int f3Res = 1000;
@@ -348,8 +348,8 @@ namespace VGMA_v._0._2
                 // Swaps Sample[sel-1] and Sample[sel] with a placeholder insert: after the insert
                 // the item above is at sel and the selected item is at sel+1, so copying sel+1
                 // into the placeholder and then removing sel+1 leaves the selected sample one
-                // place higher. Example: [A,B,C], sel=1 gives [A,_,B,C], then [B,_... wait,
-                // [A,B,B,C], then [A,B,C] becomes [B,A,C] when sel is 1 for B.
+                // place higher. Example: [A,B,C] with sel=1 (B) gives [_,A,B,C], then [B,A,B,C],
+                // then [B,A,C].
                 Sample.Insert(this.sel-1, new SampleClass());
                 Sample[this.sel-1] = Sample[this.sel + 1];
                 Sample.RemoveAt(this.sel + 1);
